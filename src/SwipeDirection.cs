@@ -1,0 +1,6 @@
+[System.Flags]
+public enum SwipeDirection {
+	None = 0,
+	Left = 1,
+	Right = 2
+}
