@@ -47,8 +47,9 @@ namespace GooglePlayGames {
 			var mine = board.FirstOrDefault(fields => fields[1] == player.id);
 			var score = new Score { formattedValue = "" };
 			if (mine != null) {
+				long own = long.Parse(mine[2]);
 				score.formattedValue = mine[2];
-				score.rank = 1 + board.Count(fields => long.Parse(fields[2]) > long.Parse(mine[2]));
+				score.rank = 1 + board.Count(fields => long.Parse(fields[2]) > own);
 			}
 			callback(new LeaderboardScoreData { PlayerScore = score });
 		}
