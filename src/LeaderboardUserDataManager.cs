@@ -115,6 +115,10 @@ public class LeaderboardUserDataManager : MonoBehaviour {
 
 				playerScore = data.PlayerScore;
 
+				// No score on this leaderboard, or the request failed: the slot stays empty.
+				if (playerScore == null)
+					return;
+
 				// Each callback fills only its own slot, so replies may come back in any order.
 				ranks [index] = playerScore.rank.ToString ();
 				scores[index] = playerScore.formattedValue.ToString ();

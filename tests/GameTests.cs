@@ -39,7 +39,7 @@ public class GameTests {
 
 	[Fact]
 	public void SignInFillsTheLabelsAtOnceAndAgainAfterTimeToRefresh() {
-		var labels = "rank 1: 2\nscore 1: 1200\nrank 2: 1\nscore 2: 70\n" + string.Concat(Enumerable.Range(3, 4).Select(i => $"rank {i}: 0\nscore {i}: \n"));
+		var labels = "rank 1: 2\nscore 1: 1200\nrank 2: 1\nscore 2: 70\n" + string.Concat(Enumerable.Range(3, 4).Select(i => $"rank {i}: \nscore {i}: \n"));
 		Assert.Equal(labels + "frame\n" + labels + "frame\n", Play("wait 2\nwait 3\n", "ana").Replace(LevelZeroIcons, "frame\n"));
 	}
 

@@ -39,17 +39,16 @@ namespace GooglePlayGames {
 		}
 
 		// Calls back at once with the signed-in player's score on that board: rank 1 + the number of
-		// higher scores there, or rank 0 and no value where the player has none.
+		// higher scores there, or no score where the player has none.
 		public void LoadScores(string leaderboardId, LeaderboardStart start, int rowCount, LeaderboardCollection collection,
 			LeaderboardTimeSpan timeSpan, Action<LeaderboardScoreData> callback) {
 			var board = File.ReadLines(Environment.GetEnvironmentVariable("PLAY_GAMES_SCORES")).Select(line => line.Split(' '))
 				.Where(fields => fields[0] == leaderboardId).ToList();
 			var mine = board.FirstOrDefault(fields => fields[1] == player.id);
-			var score = new Score { formattedValue = "" };
+			Score score = null;
 			if (mine != null) {
 				long own = long.Parse(mine[2]);
-				score.formattedValue = mine[2];
-				score.rank = 1 + board.Count(fields => long.Parse(fields[2]) > own);
+				score = new Score { formattedValue = mine[2], rank = 1 + board.Count(fields => long.Parse(fields[2]) > own) };
 			}
 			callback(new LeaderboardScoreData { PlayerScore = score });
 		}
