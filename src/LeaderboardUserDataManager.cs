@@ -121,7 +121,7 @@ public class LeaderboardUserDataManager : MonoBehaviour {
 
 				// Each callback fills only its own slot, so replies may come back in any order.
 				ranks [index] = playerScore.rank.ToString ();
-				scores[index] = playerScore.formattedValue.ToString ();
+				scores[index] = playerScore.formattedValue;
 
 			});
 			
