@@ -8,9 +8,6 @@ public class PowerUpIcon : MonoBehaviour {
 	public float horizontalOffset = 10f;
 	public float verticalOffset = 30f;
 	public float imageWidth = 64f;
-		
-
-	public PowerUpIcon(){}
 
 	private void OnGUI(){
 		// Icon i sits at x = horizontalOffset + (horizontalOffset + imageWidth) * i; with defaults

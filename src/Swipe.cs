@@ -6,9 +6,6 @@ public class Swipe {
     private Vector2 touchPosition;
     private float swipeResistanceX = 50f;
 
-    public Swipe() {
-    }
-
     public SwipeDirection Direction { get; set; }
 
     public void Update()
